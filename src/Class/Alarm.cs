@@ -56,11 +56,7 @@ namespace Alarma.Class
             set { vNewImage = value; }
         }
 
-        /// <summary>
-        /// This attribute text repeats the pixel-count label, so property grids show two entries
-        /// with the same name.
-        /// </summary>
-        [DisplayName("Number of different pixels")]
+        [DisplayName("Difference Image")]
         public Image ImageDifference
         {
             get { return vDifferenceImage; }

@@ -77,14 +77,12 @@ namespace Alarma.GUI
 
         private void Click_Previous(object sender, EventArgs e)
         {
-            // The index is decremented before FillViewer checks it, so an out-of-range step still
-            // changes vIndexToDisplay.
-            FillViewer(vIndexToDisplay = (vIndexToDisplay - 1));
+            FillViewer(vIndexToDisplay - 1);
         }
 
         private void Click_Next(object sender, EventArgs e)
         {
-            FillViewer(vIndexToDisplay = (vIndexToDisplay + 1));
+            FillViewer(vIndexToDisplay + 1);
         }
 
         /// <summary>

@@ -63,22 +63,18 @@ namespace Alarma.GUI
       this.wc_Webcam.Stop();
     }
 
-    private void Event_ImageCaptured(object source, Component.Webcam.WebcamEventArgs e)
+    private void Event_ImageCaptured(object source, Components.Webcam.WebcamEventArgs e)
     {
       try
       {
-        // Read the picture box before it is overwritten below: from the second frame on it still
-        // holds the previous capture, so this frame is compared with that one. On the very first
-        // frame the capture is compared with itself.
+        // The first capture becomes the root, and every frame is compared with it. On the very
+        // first frame the capture is compared with itself.
         if (this.vRootBitmap == null)
           this.vRootBitmap = (Bitmap)e.WebCamImage;
-        else
-          this.vRootBitmap = (Bitmap)this.pb_RootImage.Image;
 
-        // The on-screen images are swapped in here, so the Alarm built below takes its before and
-        // after images from these boxes.
-        this.pb_RootImage.Image = (Image)e.WebCamImage;
-        this.pb_NewImage.Image = (Image)this.vRootBitmap;
+        // The Alarm built below takes its before and after images from these boxes.
+        this.pb_RootImage.Image = (Image)this.vRootBitmap;
+        this.pb_NewImage.Image = (Image)e.WebCamImage;
 
         ImageProcessor vImageProcessor = new ImageProcessor((Bitmap)e.WebCamImage);
         vImageProcessor.Start(PixelFormat.Format24bppRgb);
@@ -88,7 +84,6 @@ namespace Alarma.GUI
         vImageProcessor.End();
 
         this.pb_Diff.Image = (Image)vImageProcessor.Bitmap;
-        this.vRootBitmap = (Bitmap)this.pb_NewImage.Image;
 
         // At the 800x600 capture size set on load, 3000 pixels is 3000 / 480000 = 0.625% of the
         // frame.
