@@ -71,7 +71,7 @@ namespace Alarma.Tests
             }
         }
 
-        private T Get<T>(object _Form, string _Name)
+        internal static T Get<T>(object _Form, string _Name)
         {
             return (T)_Form.GetType().GetField(_Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_Form);
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Alarma.Class;
 using Alarma.GUI;
@@ -25,7 +24,7 @@ namespace Alarma.Tests
 
         private static T Get<T>(Form _Form, string _Name)
         {
-            return (T)_Form.GetType().GetField(_Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_Form);
+            return MainWindowTests.Get<T>(_Form, _Name);
         }
 
         /// <summary>
