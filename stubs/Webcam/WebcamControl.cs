@@ -19,6 +19,7 @@ namespace Components.Webcam
 
         private static readonly string[] vPictureExtensions = { ".bmp", ".gif", ".jpg", ".jpeg", ".png" };
         private Timer vTimer = new Timer();
+        private string[] vFiles = new string[0];
 
         #endregion
 
@@ -52,8 +53,18 @@ namespace Components.Webcam
 
         #region Methods
 
+        /// <summary>
+        /// Looks up the pictures of the folder named by WEBCAM_FRAMES, then raises one every
+        /// TimeToCapture milliseconds, from picture _FrameNumber on.
+        /// </summary>
         public void Start(ulong _FrameNumber)
         {
+            string vFolder = Environment.GetEnvironmentVariable("WEBCAM_FRAMES");
+            vFiles = new string[0];
+            if (Directory.Exists(vFolder))
+                vFiles = Directory.GetFiles(vFolder)
+                    .Where(f => vPictureExtensions.Contains(Path.GetExtension(f).ToLowerInvariant()))
+                    .OrderBy(f => f, StringComparer.Ordinal).ToArray();
             FrameNumber = _FrameNumber;
             vTimer.Interval = TimeToCapture;
             vTimer.Start();
@@ -69,13 +80,6 @@ namespace Components.Webcam
         /// </summary>
         private void Tick_Capture(object sender, EventArgs e)
         {
-            string vFolder = Environment.GetEnvironmentVariable("WEBCAM_FRAMES");
-            if (string.IsNullOrEmpty(vFolder) || !Directory.Exists(vFolder))
-                return;
-
-            string[] vFiles = Directory.GetFiles(vFolder)
-                .Where(f => vPictureExtensions.Contains(Path.GetExtension(f).ToLowerInvariant()))
-                .OrderBy(f => f, StringComparer.Ordinal).ToArray();
             if (vFiles.Length == 0)
                 return;
 
