@@ -72,9 +72,13 @@ namespace Alarma.GUI
         if (this.vRootBitmap == null)
           this.vRootBitmap = (Bitmap)e.WebCamImage;
 
-        // The Alarm built below takes its before and after images from these boxes.
+        // The Alarm built below takes its before and after images from these boxes. A replaced
+        // picture is released unless the root or an alarm still holds it.
         this.pb_RootImage.Image = (Image)this.vRootBitmap;
+        Image vOldImage = this.pb_NewImage.Image;
         this.pb_NewImage.Image = (Image)e.WebCamImage;
+        if (vOldImage != null && vOldImage != this.vRootBitmap && !this.vAlarmList.Exists(_Alarm => _Alarm.ImageAfter == vOldImage))
+          vOldImage.Dispose();
 
         ImageProcessor vImageProcessor = new ImageProcessor((Bitmap)e.WebCamImage);
         vImageProcessor.Start(PixelFormat.Format24bppRgb);
@@ -83,7 +87,10 @@ namespace Alarma.GUI
 
         vImageProcessor.End();
 
+        vOldImage = this.pb_Diff.Image;
         this.pb_Diff.Image = (Image)vImageProcessor.Bitmap;
+        if (vOldImage != null && !this.vAlarmList.Exists(_Alarm => _Alarm.ImageDifference == vOldImage))
+          vOldImage.Dispose();
 
         // At the 800x600 capture size set on load, 3000 pixels is 3000 / 480000 = 0.625% of the
         // frame.
