@@ -40,7 +40,7 @@ namespace Alarma.GUI
       InitializeComponent();
       for (int i = 0; i < 256; i++)
       {
-        vGrayValues[i] = (double)i + 1;
+        vGrayValues[i] = i + 1;
       }
     }
 
@@ -74,9 +74,9 @@ namespace Alarma.GUI
 
         // The Alarm built below takes its before and after images from these boxes. A replaced
         // picture is released unless the root or an alarm still holds it.
-        this.pb_RootImage.Image = (Image)this.vRootBitmap;
+        this.pb_RootImage.Image = this.vRootBitmap;
         Image vOldImage = this.pb_NewImage.Image;
-        this.pb_NewImage.Image = (Image)e.WebCamImage;
+        this.pb_NewImage.Image = e.WebCamImage;
         if (vOldImage != null && vOldImage != this.vRootBitmap && !this.vAlarmList.Exists(_Alarm => _Alarm.ImageAfter == vOldImage))
           vOldImage.Dispose();
 
@@ -88,7 +88,7 @@ namespace Alarma.GUI
         vImageProcessor.End();
 
         vOldImage = this.pb_Diff.Image;
-        this.pb_Diff.Image = (Image)vImageProcessor.Bitmap;
+        this.pb_Diff.Image = vImageProcessor.Bitmap;
         if (vOldImage != null && !this.vAlarmList.Exists(_Alarm => _Alarm.ImageDifference == vOldImage))
           vOldImage.Dispose();
 
