@@ -65,7 +65,7 @@ namespace Alarma.GUI
         /// <summary>
         /// Must be set before the form loads; the default -1 makes the load show nothing.
         /// </summary>
-        public int IndexToDispay
+        public int IndexToDisplay
         {
             get { return vIndexToDisplay; }
             set { vIndexToDisplay = value; }
@@ -86,7 +86,7 @@ namespace Alarma.GUI
         }
 
         /// <summary>
-        /// Displays the alarm chosen through IndexToDispay when the form first loads.
+        /// Displays the alarm chosen through IndexToDisplay when the form first loads.
         /// </summary>
         private void Event_FrameLoad(object sender, EventArgs e)
         {

@@ -152,7 +152,7 @@ namespace Alarma.GUI
 
 
       fr_AlarmListViewer vFrAlarmListViewer = new fr_AlarmListViewer();
-      vFrAlarmListViewer.IndexToDispay = vIndexSelected;
+      vFrAlarmListViewer.IndexToDisplay = vIndexSelected;
       vFrAlarmListViewer.AlarmList = this.vAlarmList;
       vFrAlarmListViewer.Show();
     }

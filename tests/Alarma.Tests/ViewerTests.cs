@@ -36,7 +36,7 @@ namespace Alarma.Tests
             for (int i = 0; i < 3; i++)
                 vAlarms.Add(new Alarm(new Bitmap(8, 6), new Bitmap(8, 6), DateTime.Now) { NumOfDifferentPixels = 3000 + i });
             vViewer.AlarmList = vAlarms;
-            vViewer.IndexToDispay = _Index;
+            vViewer.IndexToDisplay = _Index;
             vViewer.Show();
         }
 
